@@ -1,0 +1,291 @@
+using System;
+using System.Text;
+using System.Net;
+using System.Net.Sockets;
+
+namespace tools.form
+{
+    public delegate void onServerReceiveEventHandler(object sender, string value, int nType, int nClient);
+
+    public class Socket_Server
+    {
+        public struct myClientState
+        {
+            public int nClient;
+            public Socket workSocket;
+            public byte[] bRecvBuffer;
+            public string strRecvBuffer;
+            public bool isConnected;
+        }
+
+        private const int nBufferSize = 1024*64;
+        private const int nMaxClient = 300;
+
+        public myClientState[] myClient = new myClientState[nMaxClient];
+        private bool isAccepting = false;
+
+        private onServerReceiveEventHandler h;
+        public event onServerReceiveEventHandler onServerReceivedChanged
+        {
+            add { h += value; }
+            remove { h -= value; }
+        }
+
+
+        private string byFrameEnd = "\u0003";
+        private string byFrameStart = "\u0002";
+
+        public Socket_Server()
+        {
+            for (int i = 0; i < nMaxClient; i++)
+            {
+                myClient[i].nClient = -1;
+                myClient[i].workSocket = null;
+                myClient[i].bRecvBuffer = new byte[nBufferSize];
+                myClient[i].strRecvBuffer = "";
+                myClient[i].isConnected = false;
+            }
+        }
+
+        private void acceptCallback(IAsyncResult ar)
+        {
+            Socket workSocket = (Socket)ar.AsyncState;
+            Socket newWorkSocket = workSocket.EndAccept(ar);
+
+            if (isAccepting)
+            {
+                int i;
+
+                for (i = 0; i < nMaxClient; i++)
+                {
+                    if (myClient[i].nClient < 0)
+                    {
+                        break;
+                    }
+                }
+                if (i >= nMaxClient)    //如果已到最大用户限度
+                {
+                    ProcessRequest(string.Format("客户端连接数超过{0}，本次请求被拒绝", nMaxClient), -1, i);
+                    return;
+                }
+                else
+                {
+                    myClient[i].nClient = i;
+                    myClient[i].workSocket = newWorkSocket;
+                    myClient[i].isConnected = true;
+                }
+
+                newWorkSocket.BeginReceive(myClient[i].bRecvBuffer, 0, nBufferSize, 0,
+                    new System.AsyncCallback(readCallback), myClient[i]);
+                ProcessRequest(string.Format("Client {0}, joined", newWorkSocket.RemoteEndPoint), 1, i);
+
+                //Continue to accept 
+                workSocket.BeginAccept(new AsyncCallback(acceptCallback), workSocket);
+            }
+        }
+        public virtual void Close()
+        {
+            for (int i = 0; i < nMaxClient; i++)
+            {
+                if (myClient[i].nClient < 0)
+                {
+                    continue;
+                }
+                Close(myClient[i].nClient);
+            }
+        }
+        public virtual void Close(int nClient)
+        {
+            int i = nClient;
+            if (i >= nMaxClient)
+                return;
+            if (myClient[i].workSocket != null)
+            {
+                myClient[i].nClient = -1;
+                myClient[i].strRecvBuffer = "";
+                myClient[i].isConnected = false;
+
+                myClient[i].workSocket.Shutdown(SocketShutdown.Both);
+                if(myClient[i].workSocket.Connected)
+                   myClient[i].workSocket.BeginDisconnect(true, new System.AsyncCallback(DisconnectCallback), myClient[i]);
+                myClient[i].workSocket = null;
+            }
+        }
+        private void DisconnectCallback(IAsyncResult ar)
+        {
+            myClientState CurrentClient = (myClientState)ar.AsyncState;
+            Socket workSocket = CurrentClient.workSocket;
+            workSocket.EndDisconnect(ar);
+            workSocket.Close();
+        }
+        protected virtual void ProcessRequest(string strLine, int nType, int nClient)
+        {
+            if (h != null)
+            { h(this, strLine, nType, nClient); }
+        }
+        private void readCallback(IAsyncResult ar)
+        {
+            myClientState CurrentClient = (myClientState)ar.AsyncState;
+            Socket workSocket = CurrentClient.workSocket;
+
+            try
+            {
+                if (!workSocket.Connected)
+                {
+                    Close(CurrentClient.nClient);
+                    ProcessRequest(string.Format("Client {0}, Close", workSocket.RemoteEndPoint), 2, CurrentClient.nClient);
+                    return;
+                }
+
+                bool bFrameOver = true;
+                int nsocket = workSocket.EndReceive(ar);
+                if (nsocket > 0)
+                {
+                    CurrentClient.strRecvBuffer = Encoding.GetEncoding("GB2312").GetString(CurrentClient.bRecvBuffer, 0, nsocket);
+                    workSocket.BeginReceive(CurrentClient.bRecvBuffer, 0, nBufferSize, 0,
+                        new System.AsyncCallback(readCallback), CurrentClient);
+
+                    if (byFrameStart == "" || byFrameEnd == "")
+                    {
+                        string strResult = CurrentClient.strRecvBuffer;
+                        CurrentClient.strRecvBuffer = "";
+                        ProcessRequest(strResult, 0, CurrentClient.nClient);
+                        return;
+                    }
+
+                    while (bFrameOver)
+                    {
+                        int n = CurrentClient.strRecvBuffer.IndexOf(byFrameStart);
+                        if (n >= 0)     //如果有包开始符
+                        {
+                            CurrentClient.strRecvBuffer = CurrentClient.strRecvBuffer.Substring(n + 1);
+                            n = CurrentClient.strRecvBuffer.IndexOf(byFrameEnd);
+                            if (n > 0)     //如果有包结束符
+                            {
+                                string strResult = CurrentClient.strRecvBuffer.Substring(0, n);
+                                CurrentClient.strRecvBuffer = CurrentClient.strRecvBuffer.Substring(n + 1);
+                                ProcessRequest(strResult, 0, CurrentClient.nClient);
+                            }
+                            else        //如果没有包结束符
+                            {
+                                bFrameOver = false;
+                            }
+                        }
+                        else                //如果没有包开始符
+                        {
+                            CurrentClient.strRecvBuffer = "";
+                            bFrameOver = false;
+                        }
+                    }
+                    return;
+                }
+                Close(CurrentClient.nClient);
+                ProcessRequest(string.Format("Client {0}, Close", workSocket.RemoteEndPoint), -1, CurrentClient.nClient);
+            }
+            catch (SocketException se)
+            {
+                Close(CurrentClient.nClient);
+                ProcessRequest(se.ToString(), se.ErrorCode, CurrentClient.nClient);
+            }
+            catch (Exception e)
+            {
+                Close(CurrentClient.nClient);
+
+                ProcessRequest(string.Format("Error from Client {0},{1}", workSocket.RemoteEndPoint, e.Message), -1, CurrentClient.nClient);
+            }
+        }
+
+        #region InternalCallBacks
+
+        private void sendCallback(IAsyncResult ar)
+        {
+            myClientState CurrentClient = (myClientState)ar.AsyncState;
+            CurrentClient.workSocket.EndSend(ar);
+        }
+        #endregion
+
+        #region self
+        public string SetFrameEnd
+        {
+            get { return byFrameEnd; }
+            set { byFrameEnd = value; }
+        }
+        public string SetFrameStart
+        {
+            get { return byFrameStart; }
+            set { byFrameStart = value; }
+        }
+
+        #endregion
+
+        public int SendTo(int nClient, string strMsg)
+        {
+            int i = nClient;
+            if (i >= nMaxClient)
+            {
+                ProcessRequest(string.Format("客户端号超过{0}，SendTo() Fail！", nMaxClient), -1, nClient);
+                return -1;
+            }
+            if (myClient[i].nClient < 0 || myClient[i].workSocket == null)
+            {
+                return -1;
+            }
+            if (!myClient[i].workSocket.Connected)
+            {
+                return -1;
+            }
+            string strSend = string.Format("{0}{1}{2}", byFrameStart, strMsg, byFrameEnd);
+            byte[] byteData = Encoding.GetEncoding("GB2312").GetBytes(strSend);
+            myClient[i].workSocket.BeginSend(byteData, 0, byteData.Length, 0,
+                new AsyncCallback(sendCallback), myClient[i]);
+            return 1;
+        }
+        public int SendTo(int nClient, byte[] bMsg)
+        {
+            int i = nClient;
+            if (i >= nMaxClient)
+            {
+                ProcessRequest(string.Format("客户端号超过{0}，SendTo() Fail！", nMaxClient), -1, nClient);
+                return -1;
+            }
+            if (myClient[i].nClient < 0 || myClient[i].workSocket == null)
+            {
+                return -1;
+            }
+            if (!myClient[i].workSocket.Connected)
+            {
+                return -1;
+            }
+            if (myClient == null)
+            {
+                return -1;
+            }
+            string strMsg = Encoding.UTF8.GetString(bMsg);
+            string strSend = string.Format("{0}{1}{2}", byFrameStart, strMsg, byFrameEnd);
+            byte[] byteData = Encoding.GetEncoding("GB2312").GetBytes(strSend);
+            myClient[i].workSocket.BeginSend(byteData, 0, byteData.Length, 0,
+                new AsyncCallback(sendCallback), myClient[i]);
+            return 1;
+        }
+        public void StartListening(int nPort)
+        {
+            IPEndPoint ipEnd = new IPEndPoint(Dns.Resolve(Dns.GetHostName()).AddressList[0], nPort);
+            Socket socketTcp = new Socket(ipEnd.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+            try
+            {
+                socketTcp.Bind(ipEnd);
+                socketTcp.Listen(nMaxClient);
+                socketTcp.BeginAccept(new AsyncCallback(acceptCallback), socketTcp);
+                isAccepting = true;
+            }
+            catch (Exception e)
+            {
+                ProcessRequest(string.Format("StartListening at {0} fail,\nReason:{1}", nPort, e.Message), -1, 0);
+            }
+        }
+        public void StopListening()
+        {
+            isAccepting = false;
+        }
+    }
+}

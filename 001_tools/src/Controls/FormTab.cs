@@ -23,7 +23,7 @@ namespace tools.Controls
         private void panel_backimg_MouseClick(object sender, MouseEventArgs e)
         {
             //设置公共类中变量信息，识别最后一次点击，以便确定Form在集合中的位置！
-            tools.share.Control_share.ThisClickFormTab = this.Name;
+            share.Control_share.ThisClickFormTab = this.Name;
 
             //触发标题UserControl 控件的点击事件（可以用于包含这个控件的窗体的标题位置的变化）
             if (this.ControlClick != null)

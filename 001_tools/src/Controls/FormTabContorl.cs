@@ -324,7 +324,8 @@ namespace tools.Controls
         /// </summary>
         public void CloseAllForm()
         {
-            foreach (Control control in this.panel_main.Controls)
+            // Walks a copy, since removing a page from the live collection would skip the next one.
+            foreach (Control control in new System.Collections.ArrayList(this.panel_main.Controls))
             {
                 foreach (Form form in control.Controls)
                 {

@@ -113,6 +113,7 @@ namespace tools.Controls
             this.Name = "MyTextBox";
             this.Size = new System.Drawing.Size(200, 21);
             this.Load += new System.EventHandler(this.MyTextBox_Load);
+            this.MouseLeave += new System.EventHandler(this.MyTextBox_MouseLeave);
             this.panel_label.ResumeLayout(false);
             this.panel_label.PerformLayout();
             this.panel_main.ResumeLayout(false);

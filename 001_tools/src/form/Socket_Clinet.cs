@@ -4,8 +4,8 @@
  * argument is 0 for a data frame, 1 for connected, 2 or -1 for closed, -1 for errors, or a socket
  * error code. Connect only starts the connection. ConnectCallback finishes it, sets isConnected
  * and posts a receive into the shared buffer, and readCallback later splits the decoded text into
- * frames. Close clears the flag, shuts the socket down and disconnects it asynchronously, and
- * DisconnectCallback closes it.
+ * frames and posts the next receive. Close clears the flag, shuts the socket down and disconnects
+ * it asynchronously, and DisconnectCallback closes it.
  */
 using System;
 using System.Text;
@@ -15,8 +15,6 @@ using System.Net.Sockets;
 namespace tools.form
 {
 	public delegate void onReceiveEventHandler(object sender, string strMsg, int nType);
-
-    public delegate void onServerReceiveEventHandler(object sender, string strMsg, int nType, int nClient);
 
     public class Socket_Clinet
     {
@@ -162,9 +160,10 @@ namespace tools.form
                     return;
                 }
 
+                // Text not yet framed stays in strRecvBuffer, so a frame split across two reads
+                // is completed by the next one.
                 strRecvBuffer += Encoding.GetEncoding("GB2312")
                     .GetString(bRecvBuffer, 0, ndx);
-                strRecvBuffer =Encoding.UTF8.GetString(bRecvBuffer,0,ndx);
                 // With either marker set to empty, framing is off and the whole decoded chunk is
                 // raised as one message with nType 0.
                 if (byFrameStart == "" || byFrameEnd == "")
@@ -172,7 +171,7 @@ namespace tools.form
                     string strLine = strRecvBuffer;
                     strRecvBuffer = "";
                     ProcessRequest(strLine, 0);
-                    return;
+                    bProcessPacket = false;
                 }
                 while (bProcessPacket)
                 {
@@ -184,8 +183,9 @@ namespace tools.form
                         // at index 2, "AB" is raised, and "\x02C" is left for the next pass.
                         strRecvBuffer = strRecvBuffer.Substring(nFrameStart + 1);
                         int nFrameEnd = strRecvBuffer.IndexOf(byFrameEnd);
-                        // An end marker at index 0, which is an empty frame, takes the same path
-                        // as a missing end and stops the loop.
+                        // An end marker at index 0, which is an empty frame, stops the loop. A
+                        // missing end also stops it, with the start marker put back so that the
+                        // next read completes the frame.
                         if (nFrameEnd > 0)
                         {
                             string strLine = strRecvBuffer.Substring(0, nFrameEnd);
@@ -195,6 +195,8 @@ namespace tools.form
                         }
                         else
                         {
+                            if (nFrameEnd < 0)
+                                strRecvBuffer = byFrameStart + strRecvBuffer;
                             bProcessPacket = false;
                         }
                     }
@@ -205,6 +207,10 @@ namespace tools.form
                         bProcessPacket = false;
                     }
                 }
+                // The next read is posted once this one is processed, so frames arrive in order.
+                listener.BeginReceive(
+                    bRecvBuffer, 0, nBufferSize, 0,
+                    new AsyncCallback(readCallback), listener);
             }
             catch (SocketException er)
             {

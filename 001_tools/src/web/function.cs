@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using MagicAjax;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
 

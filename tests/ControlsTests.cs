@@ -108,7 +108,7 @@ public class ControlsTests
             list.SelectAllItems();
             Assert.Equal(2, list.SelectedItems.Count);
             list.UnSelectAllItems();
-            Assert.Equal(0, list.SelectedItems.Count);
+            Assert.Empty(list.SelectedItems);
             list.Items[1].Selected = true;
             list.DelSelectItems();
             Assert.Equal("q0", Assert.Single(list.Items.Cast<ListViewItem>()).Text);

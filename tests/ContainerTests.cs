@@ -103,10 +103,13 @@ public class ContainerTests
     public void FormTabContorlSelectsOverflowsAndClosesTabs()
     {
         FormTabContorl tabs = new FormTabContorl();
-        tabs.Size = new Size(300, 200);
+        FormTab probe = new FormTab();
+        probe.FormTitle = "第一个窗口";
         using (Form host = Ui.Host(tabs))
         {
             Panel strip = Ui.Find<Panel>(tabs, "panel_tab");
+            //标题栏宽两个半标题：前两个标题放得下，八个放不下（与字体无关）
+            tabs.Width += probe.Width * 5 / 2 - strip.Width;
             Panel pages = Ui.Find<Panel>(tabs, "panel_main");
             ContextMenuStrip menu = (ContextMenuStrip)Ui.Find<PictureBox>(tabs, "more_button").ContextMenuStrip;
             Form first = Titled("第一个窗口");

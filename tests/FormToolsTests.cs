@@ -72,14 +72,15 @@ public class FormToolsTests
         }
     }
 
-    //日志由后台线程追加，读取时文件可能仍被占用
+    //日志由后台线程追加：读取时共享写入，不挡住追加
     static string Read(string path)
     {
         try
         {
-            return File.ReadAllText(path);
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
         }
-        catch (IOException)
+        catch (FileNotFoundException)
         {
             return "";
         }
@@ -119,12 +120,15 @@ public class FormToolsTests
         using (Form form = Ui.Host(comb))
         {
             function fun = new function();
-            fun.SelectBindComboBox(dt, "name", "id", "2", comb);
+            fun.SelectBindComboBox(dt, "name", "id", "9", comb);
             Assert.Equal(2, comb.Items.Count);
             Assert.Equal("北京", comb.Text);
-            new Thread(() => fun.SetComboxText(comb, "上海")).Start();
-            Assert.True(Ui.Pump(() => comb.Text == "上海"));
+            fun.SelectBindComboBox(dt, "name", "id", "2", comb);
+            Assert.Equal("上海", comb.Text);
             Assert.Equal("2", comb.SelectedValue);
+            new Thread(() => fun.SetComboxText(comb, "北京")).Start();
+            Assert.True(Ui.Pump(() => comb.Text == "北京"));
+            Assert.Equal("1", comb.SelectedValue);
         }
     }
 

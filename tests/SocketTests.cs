@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -63,5 +64,81 @@ public class SocketTests
             Assert.Equal("0:月球上的海", received[1]);
         }
         listener.Stop();
+    }
+
+    //一方关闭后另一方收到 Close 事件；回调线程不漏出异常（漏出会结束进程）
+    [Fact]
+    public void ACloseOnEitherSideRaisesTheOtherSidesCloseEvent()
+    {
+        int escaped = 0;
+        UnhandledExceptionEventHandler count = (s, e) => Interlocked.Increment(ref escaped);
+        AppDomain.CurrentDomain.UnhandledException += count;
+        try
+        {
+            for (int run = 0; run < 20; run++)
+            {
+                var serverEvents = new List<string>();
+                var clientEvents = new List<string>();
+                var server = new Socket_Server();
+                server.onServerReceivedChanged += (s, msg, type, n) => { lock (serverEvents) serverEvents.Add(msg); };
+                int port = Ui.FreePort();
+                server.StartListening(port);
+                var client = new Socket_Clinet();
+                client.onReceivedChanged += (s, msg, type) => { lock (clientEvents) clientEvents.Add(msg); };
+                client.Connect("127.0.0.1", port);
+                Assert.True(SpinWait.SpinUntil(() => clientEvents.Count > 0 && serverEvents.Count > 0, 5000));
+                client.SendTo("hello");
+                server.SendTo(0, "hi");
+                Assert.True(SpinWait.SpinUntil(() => clientEvents.Count > 1 && serverEvents.Count > 1, 5000));
+
+                bool clientCloses = run % 2 == 0;
+                List<string> other = clientCloses ? serverEvents : clientEvents;
+                if (clientCloses) client.Close(); else server.Close(0);
+                Assert.True(SpinWait.SpinUntil(() => other.Count > 2, 5000));
+                Assert.Matches(@"^Client 127\.0\.0\.1:\d+, Close$", other[2]);
+                if (clientCloses) server.Close(); else client.Close();
+                server.StopListening();
+                SpinWait.SpinUntil(() => clientEvents.Count > 2 && serverEvents.Count > 2, 2000);
+            }
+            Thread.Sleep(200);
+            Assert.Equal(0, escaped);
+        }
+        finally
+        {
+            AppDomain.CurrentDomain.UnhandledException -= count;
+        }
+    }
+
+    [Fact]
+    public void ServerJoinsASplitFrameAndRaisesFramesInOrder()
+    {
+        var received = new List<string>();
+        var server = new Socket_Server();
+        server.onServerReceivedChanged += (s, msg, type, n) =>
+        {
+            if (msg == "A1")
+                Thread.Sleep(300); //处理较慢时，后到的帧也不能抢先
+            lock (received) received.Add(type + ":" + msg);
+        };
+        int port = Ui.FreePort();
+        server.StartListening(port);
+        using (TcpClient peer = new TcpClient("127.0.0.1", port))
+        {
+            Socket socket = peer.Client;
+            byte[] frame = Encoding.GetEncoding("GB2312").GetBytes("\x02月球上的海\x03");
+            socket.Send(frame, 0, 5, SocketFlags.None);
+            Thread.Sleep(200);
+            socket.Send(frame, 5, frame.Length - 5, SocketFlags.None);
+            Assert.True(SpinWait.SpinUntil(() => received.Count >= 2, 5000));
+            Assert.Equal("0:月球上的海", received[1]);
+
+            socket.Send(Encoding.ASCII.GetBytes("\u0002A1\u0003\u0002A2\u0003"));
+            Thread.Sleep(100);
+            socket.Send(Encoding.ASCII.GetBytes("\u0002B\u0003"));
+            Assert.True(SpinWait.SpinUntil(() => received.Count >= 5, 5000));
+            Assert.Equal(new[] { "0:A1", "0:A2", "0:B" }, received.Skip(2));
+        }
+        server.Close();
+        server.StopListening();
     }
 }

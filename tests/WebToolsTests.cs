@@ -43,6 +43,7 @@ public class WebToolsTests
             .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
         Assert.Equal(listed, shown);
         Assert.Contains("src=\"first.gif\"", pages.Lnk_Str);
+        Assert.Equal(2, pages.Lnk_Str.Split(new[] { "<li style=\"float: left; margin: 2px 2px 0px 2px;\">" }, StringSplitOptions.None).Length - 1);
     }
 
     [Fact]

@@ -54,10 +54,18 @@ namespace tools.form
             }
             if (myClient!= null && myClient.Connected)
             {
-                myClient.Shutdown(SocketShutdown.Both);
-                // Passing true to BeginDisconnect permits the socket to be reused.
-                // DisconnectCallback ends the operation and then closes the socket.
-                myClient.BeginDisconnect(true, new AsyncCallback(DisconnectCallback), myClient);
+                try
+                {
+                    myClient.Shutdown(SocketShutdown.Both);
+                    // Passing true to BeginDisconnect permits the socket to be reused.
+                    // DisconnectCallback ends the operation and then closes the socket.
+                    myClient.BeginDisconnect(true, new AsyncCallback(DisconnectCallback), myClient);
+                }
+                catch (Exception)
+                {
+                    // The peer or an earlier Close has already ended the connection.
+                    myClient.Close();
+                }
             }
         }
 
@@ -128,7 +136,14 @@ namespace tools.form
         private void DisconnectCallback(IAsyncResult ar)
         {
             Socket client = (Socket)ar.AsyncState;
-            client.EndDisconnect(ar);
+            try
+            {
+                client.EndDisconnect(ar);
+            }
+            catch (Exception)
+            {
+                // A second Close may have disconnected and closed the socket first.
+            }
             client.Close();
         }
 
@@ -143,12 +158,15 @@ namespace tools.form
         protected void readCallback(IAsyncResult ar)
         {
             Socket listener = (Socket)ar.AsyncState;
+            EndPoint remote = null;
             try
             {
+                // Read before Close: a socket that is shut down or closed no longer gives it.
+                remote = listener.RemoteEndPoint;
                 if (!listener.Connected)
                 {
                     Close();
-                    ProcessRequest(string.Format("Client {0}, Close", listener.RemoteEndPoint), 2);
+                    ProcessRequest(string.Format("Client {0}, Close", remote), 2);
                     return;
                 }
                 bool bProcessPacket = true;
@@ -156,7 +174,7 @@ namespace tools.form
                 if (ndx <= 0)
                 {
                     Close();
-                    ProcessRequest(string.Format("Client {0}, Close", listener.RemoteEndPoint), -1);
+                    ProcessRequest(string.Format("Client {0}, Close", remote), -1);
                     return;
                 }
 
@@ -222,14 +240,21 @@ namespace tools.form
             catch (Exception er)
             {
                 Close();
-                ProcessRequest(string.Format("Error from Client {0},{1}",listener.RemoteEndPoint, er.Message), -1);
+                ProcessRequest(string.Format("Error from Client {0},{1}", remote, er.Message), -1);
             }
         }
 
         private void sendCallback(IAsyncResult ar)
         {
             Socket listener = (Socket)ar.AsyncState;
-            listener.EndSend(ar);
+            try
+            {
+                listener.EndSend(ar);
+            }
+            catch (Exception)
+            {
+                // The connection was closed while the send was in progress.
+            }
         }
         public int SendTo(string strMsg)
         {

@@ -99,23 +99,36 @@ namespace tools.form
             int i = nClient;
             if (i >= nMaxClient)
                 return;
-            if (myClient[i].workSocket != null)
+            //接收回调可能同时关闭同一客户端：只由取到套接字的一方关闭
+            Socket workSocket = System.Threading.Interlocked.Exchange(ref myClient[i].workSocket, null);
+            if (workSocket != null)
             {
                 myClient[i].nClient = -1;
                 myClient[i].strRecvBuffer = "";
                 myClient[i].isConnected = false;
 
-                myClient[i].workSocket.Shutdown(SocketShutdown.Both);
-                if(myClient[i].workSocket.Connected)
-                   myClient[i].workSocket.BeginDisconnect(true, new System.AsyncCallback(DisconnectCallback), myClient[i]);
-                myClient[i].workSocket = null;
+                try
+                {
+                    workSocket.Shutdown(SocketShutdown.Both);
+                    if(workSocket.Connected)
+                       workSocket.BeginDisconnect(true, new System.AsyncCallback(DisconnectCallback), workSocket);
+                }
+                catch (Exception)   //已断开或已关闭的连接
+                {
+                    workSocket.Close();
+                }
             }
         }
         private void DisconnectCallback(IAsyncResult ar)
         {
-            myClientState CurrentClient = (myClientState)ar.AsyncState;
-            Socket workSocket = CurrentClient.workSocket;
-            workSocket.EndDisconnect(ar);
+            Socket workSocket = (Socket)ar.AsyncState;
+            try
+            {
+                workSocket.EndDisconnect(ar);
+            }
+            catch (Exception)   //连接已断开或已关闭
+            {
+            }
             workSocket.Close();
         }
         protected virtual void ProcessRequest(string strLine, int nType, int nClient)
@@ -127,13 +140,16 @@ namespace tools.form
         {
             myClientState CurrentClient = (myClientState)ar.AsyncState;
             Socket workSocket = CurrentClient.workSocket;
+            EndPoint remote = null;
 
             try
             {
+                //关闭后的套接字取不到对方地址，先记下
+                remote = workSocket.RemoteEndPoint;
                 if (!workSocket.Connected)
                 {
                     Close(CurrentClient.nClient);
-                    ProcessRequest(string.Format("Client {0}, Close", workSocket.RemoteEndPoint), 2, CurrentClient.nClient);
+                    ProcessRequest(string.Format("Client {0}, Close", remote), 2, CurrentClient.nClient);
                     return;
                 }
 
@@ -141,16 +157,14 @@ namespace tools.form
                 int nsocket = workSocket.EndReceive(ar);
                 if (nsocket > 0)
                 {
-                    CurrentClient.strRecvBuffer = Encoding.GetEncoding("GB2312").GetString(CurrentClient.bRecvBuffer, 0, nsocket);
-                    workSocket.BeginReceive(CurrentClient.bRecvBuffer, 0, nBufferSize, 0,
-                        new System.AsyncCallback(readCallback), CurrentClient);
+                    CurrentClient.strRecvBuffer += Encoding.GetEncoding("GB2312").GetString(CurrentClient.bRecvBuffer, 0, nsocket);
 
                     if (byFrameStart == "" || byFrameEnd == "")
                     {
                         string strResult = CurrentClient.strRecvBuffer;
                         CurrentClient.strRecvBuffer = "";
                         ProcessRequest(strResult, 0, CurrentClient.nClient);
-                        return;
+                        bFrameOver = false;
                     }
 
                     while (bFrameOver)
@@ -166,8 +180,10 @@ namespace tools.form
                                 CurrentClient.strRecvBuffer = CurrentClient.strRecvBuffer.Substring(n + 1);
                                 ProcessRequest(strResult, 0, CurrentClient.nClient);
                             }
-                            else        //如果没有包结束符
+                            else        //如果没有包结束符：留下包开始符，等下次接收补全
                             {
+                                if (n < 0)
+                                    CurrentClient.strRecvBuffer = byFrameStart + CurrentClient.strRecvBuffer;
                                 bFrameOver = false;
                             }
                         }
@@ -177,10 +193,13 @@ namespace tools.form
                             bFrameOver = false;
                         }
                     }
+                    //处理完本次数据再接收，留下的半包随状态传下去
+                    workSocket.BeginReceive(CurrentClient.bRecvBuffer, 0, nBufferSize, 0,
+                        new System.AsyncCallback(readCallback), CurrentClient);
                     return;
                 }
                 Close(CurrentClient.nClient);
-                ProcessRequest(string.Format("Client {0}, Close", workSocket.RemoteEndPoint), -1, CurrentClient.nClient);
+                ProcessRequest(string.Format("Client {0}, Close", remote), -1, CurrentClient.nClient);
             }
             catch (SocketException se)
             {
@@ -191,7 +210,7 @@ namespace tools.form
             {
                 Close(CurrentClient.nClient);
 
-                ProcessRequest(string.Format("Error from Client {0},{1}", workSocket.RemoteEndPoint, e.Message), -1, CurrentClient.nClient);
+                ProcessRequest(string.Format("Error from Client {0},{1}", remote, e.Message), -1, CurrentClient.nClient);
             }
         }
 
@@ -200,7 +219,13 @@ namespace tools.form
         private void sendCallback(IAsyncResult ar)
         {
             myClientState CurrentClient = (myClientState)ar.AsyncState;
-            CurrentClient.workSocket.EndSend(ar);
+            try
+            {
+                CurrentClient.workSocket.EndSend(ar);
+            }
+            catch (Exception)   //发送途中连接已关闭
+            {
+            }
         }
         #endregion
 

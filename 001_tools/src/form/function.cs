@@ -100,7 +100,7 @@ namespace tools.form
            for (int i = 0; i < comb.Items.Count; i++)
            {
 
-               if (str_CompareValue == comb.Items[i].ToString())
+               if (str_CompareValue == ((DataRowView)comb.Items[i])[str_Value].ToString())
                {
                    comb.SelectedIndex = i;
                    return;

@@ -128,6 +128,25 @@ public class ContainerTests
             Assert.Equal(8, strip.Controls.Count + menu.Items.Count);
             Assert.True(strip.Controls.Cast<Control>().Sum(c => c.Width) <= strip.Width);
 
+            //再打开已挤进菜单的窗口：标题回到标题栏，不再多出一页
+            string hidden = menu.Items[0].Name;
+            tabs.FormAddTabPage(host, Titled(hidden));
+            Assert.Equal(8, pages.Controls.Count);
+            Assert.Equal(8, strip.Controls.Count + menu.Items.Count);
+            Assert.True(pages.Controls[hidden].Visible);
+            Assert.NotNull(strip.Controls[hidden]);
+
+            //当前标题排在最后（下标 0）时标题栏变窄：挤出它前面的标题，当前标题留下
+            string kept = strip.Controls[0].Name;
+            Ui.Raise(Ui.Find<Panel>(strip.Controls[0], "panel_backimg"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            int wide = tabs.Width;
+            tabs.Width += strip.Controls.Cast<Control>().Sum(c => c.Width) - 1 - strip.Width;
+            Assert.Equal(kept, Assert.Single(strip.Controls.Cast<Control>()).Name);
+            Assert.True(pages.Controls[kept].Visible);
+            Assert.Equal(7, menu.Items.Count);
+            tabs.Width = wide;
+            Assert.True(strip.Controls.Count > 1);
+
             string current = strip.Controls[0].Name;
             Ui.Raise(Ui.Find<Panel>(strip.Controls[0], "panel_backimg"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             Ui.Raise(Ui.Find<PictureBox>(tabs, "Close_button"), "OnClick", EventArgs.Empty);

@@ -28,6 +28,7 @@ public class ControlsTests
 
     [Theory]
     [InlineData("IsInt", "12.", "12")]
+    [InlineData("IsInt", "1a2", "12")]
     [InlineData("IsLong", "1.5a", "1.5")]
     [InlineData("IsChar", "abC1", "abC")]
     [InlineData("IsPhone", "010-88x", "010-88")]
@@ -95,12 +96,14 @@ public class ControlsTests
                 list.ListViewItemTextChangeofTag("t0", 1, "b0");
                 read = list.ReadListViewSubItem(2, 1) + list.ReadItemTag(0);
                 list.remove(1);
+                list.ListViewItemTextChangeofTag("t9", 1, "x");
             });
             worker.Start();
             Assert.True(Ui.Pump(() => !worker.IsAlive));
             Assert.Equal("b2t0", read);
             Assert.Equal(new[] { "q0", "q2" }, new[] { list.Items[0].Text, list.Items[1].Text });
             Assert.Equal("b0", list.Items[0].SubItems[1].Text);
+            new MyListView().ListViewItemTextChangeofTag("t9", 0, "x");
 
             list.Items[0].Selected = true;
             list.DisSelectItems();

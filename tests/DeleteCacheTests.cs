@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using tools;
 using Xunit;
 
@@ -39,6 +40,26 @@ public class DeleteCacheTests : IDisposable
         Assert.Equal(0, new DeleteCache().CacheSize());
         Entry("b", "http://127.0.0.1/second");
         Entry("a", "http://127.0.0.1/x");
-        Assert.Equal(80 + "http://127.0.0.1/x".Length + 1, new DeleteCache().CacheSize());
+        //条目结构随进程位数而定：32 位 80 字节，64 位 112 字节，其后是 URL 文本
+        Assert.Equal(IntPtr.Size == 8 ? 112 : 80, Marshal.SizeOf(typeof(DeleteCache.INTERNET_CACHE_ENTRY_INFOA)));
+        Assert.Equal(Marshal.SizeOf(typeof(DeleteCache.INTERNET_CACHE_ENTRY_INFOA)) + "http://127.0.0.1/x".Length + 1, new DeleteCache().CacheSize());
+    }
+
+    [Fact]
+    public void RasEntryNameCarriesItsNameInsideTheStructure()
+    {
+        RasEntryName entry = new RasEntryName();
+        entry.szEntryName = "VPN";
+        entry.dwSize = Marshal.SizeOf(typeof(RasEntryName));
+        IntPtr buffer = Marshal.AllocHGlobal(entry.dwSize);
+        try
+        {
+            Marshal.StructureToPtr(entry, buffer, false);
+            Assert.Equal("VPN", Marshal.PtrToStringAuto(buffer + 4));
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(buffer);
+        }
     }
 }

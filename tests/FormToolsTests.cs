@@ -100,6 +100,10 @@ public class FormToolsTests
             Assert.True(SpinWait.SpinUntil(() => Read(log) == "第一行|含竖线\r\n", 5000));
             d.LoadDllFunction(toolsDll, "tools.form.file", null, "FillLogFile", new object[] { log, "第二行" });
             Assert.True(SpinWait.SpinUntil(() => Read(log) == "第一行|含竖线\r\n第二行\r\n", 5000));
+            //同时写同一日志的多个线程依次追加，一行不少
+            for (int i = 0; i < 100; i++)
+                f.FillLogFile(log, "行" + i);
+            Assert.True(SpinWait.SpinUntil(() => Read(log).Split('\n').Length == 103, 5000));
             Assert.True(d.isExist_File(log));
             Assert.False(d.isExist_File(Path.GetTempPath()));
 
@@ -129,6 +133,15 @@ public class FormToolsTests
             new Thread(() => fun.SetComboxText(comb, "北京")).Start();
             Assert.True(Ui.Pump(() => comb.Text == "北京"));
             Assert.Equal("1", comb.SelectedValue);
+
+            //从后台线程调用：绑定和选中都等到控件线程上进行
+            ComboBox later = new ComboBox();
+            form.Controls.Add(later);
+            Thread worker = new Thread(() => fun.SelectBindComboBox(dt, "name", "id", "2", later));
+            worker.Start();
+            worker.Join();
+            Assert.True(Ui.Pump(() => later.Items.Count == 2));
+            Assert.Equal("上海", later.Text);
         }
     }
 

@@ -141,4 +141,61 @@ public class SocketTests
         server.Close();
         server.StopListening();
     }
+
+    //满 300 个客户端时，下一个被拒绝并关掉；空出位置后照常接受
+    [Fact]
+    public void ServerRefusesTheClientPastItsLimitAndAcceptsOnceASlotFrees()
+    {
+        int joined = 0, refused = 0;
+        var server = new Socket_Server();
+        server.onServerReceivedChanged += (s, msg, type, n) =>
+        {
+            if (type == 1) Interlocked.Increment(ref joined);
+            if (type == -1 && n == 300) Interlocked.Increment(ref refused);
+        };
+        int port = Ui.FreePort();
+        server.StartListening(port);
+        var clients = new List<TcpClient>();
+        try
+        {
+            for (int i = 0; i < 300; i++)
+                clients.Add(new TcpClient("127.0.0.1", port));
+            Assert.True(SpinWait.SpinUntil(() => joined == 300, 10000));
+            TcpClient extra = new TcpClient("127.0.0.1", port);
+            clients.Add(extra);
+            extra.ReceiveTimeout = 5000;
+            Assert.Equal(0, extra.GetStream().Read(new byte[1], 0, 1));
+            Assert.Equal(1, refused);
+
+            server.Close(0);
+            clients.Add(new TcpClient("127.0.0.1", port));
+            Assert.True(SpinWait.SpinUntil(() => joined == 301, 5000));
+        }
+        finally
+        {
+            foreach (TcpClient c in clients)
+                c.Close();
+            server.Close();
+            server.StopListening();
+        }
+    }
+
+    [Fact]
+    public void StopListeningFreesThePortForTheNextStart()
+    {
+        var events = new List<string>();
+        var server = new Socket_Server();
+        server.onServerReceivedChanged += (s, msg, type, n) => { lock (events) events.Add(type + ":" + msg); };
+        int port = Ui.FreePort();
+        server.StartListening(port);
+        server.StopListening();
+        Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
+
+        server.StartListening(port);
+        using (new TcpClient("127.0.0.1", port))
+            Assert.True(SpinWait.SpinUntil(() => events.Count > 0, 5000));
+        Assert.StartsWith("1:Client", events[0]);
+        server.Close();
+        server.StopListening();
+    }
 }

@@ -14,17 +14,17 @@ public class WebToolsTests
     public void PageSizeCountBuildsLabelLinksAroundTheCurrentPage()
     {
         Page_Size_Count pages = new Page_Size_Count();
-        pages.URL = "list.aspx?type=1&";
+        pages.URL = "list.aspx?type=1";
         pages.Link_Style = "label";
         pages.PageListCount = 4;
         pages.get_linkstr(2, 10, 35);
         Assert.Equal("<ul style=\"margin: 0px; list-style-type: none;\">"
-            + "<li style=\"float: left\"><a href=\"list.aspx?type=1&&now_page=1\">[第一页]</a></li>"
+            + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=1\">[第一页]</a></li>"
             + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=1\"><span style=\"color: #111111;\">1</span></a></li>"
             + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=2\"><span style=\"color: #B50000;\">2</span></a></li>"
             + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=3\"><span style=\"color: #111111;\">3</span></a></li>"
             + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=4\"><span style=\"color: #111111;\">4</span></a></li>"
-            + "<li style=\"float: left\"><a href=\"list.aspx?type=1&&now_page=4\">[末一页]</a></li></ul>", pages.Lnk_Str);
+            + "<li style=\"float: left\"><a href=\"list.aspx?type=1&now_page=4\">[末一页]</a></li></ul>", pages.Lnk_Str);
     }
 
     [Theory]

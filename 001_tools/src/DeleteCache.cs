@@ -47,6 +47,12 @@ namespace tools
         public static extern bool FindNextUrlCacheGroup(IntPtr hFind, ref long lpGroupId, IntPtr lpReserved);
 
         /// <summary>
+        /// Closes a group or entry enumeration handle.
+        /// </summary>
+        [DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+        public static extern bool FindCloseUrlCache(IntPtr hEnumHandle);
+
+        /// <summary>
         /// A null pattern enumerates all entries, and a zero-length buffer makes the call fail
         /// after writing the size it needs. That byte count for the first entry is the result; the
         /// handle is discarded.
@@ -89,13 +95,19 @@ namespace tools
             // touched.
             if ((hFind != IntPtr.Zero) && (0x103 == Marshal.GetLastWin32Error()))
             {
+                FindCloseUrlCache(hFind);
                 return;
+            }
+            if (hFind != IntPtr.Zero)
+            {
+                FindCloseUrlCache(hFind);
             }
             // Sizing call with no buffer: the required byte count for the first entry is written
             // into lpdwFirstCacheEntryInfoBufferSize.
             hFind = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref lpdwFirstCacheEntryInfoBufferSize);
             if ((hFind != IntPtr.Zero) && (0x103 == Marshal.GetLastWin32Error()))
             {
+                FindCloseUrlCache(hFind);
                 return;
             }
             // lpdwNextCacheEntryInfoBufferSize keeps the allocated capacity, because each API call
@@ -113,8 +125,8 @@ namespace tools
                 {
                     return;
                 }
-                // Copies the fixed 80-byte layout from the start of the buffer; only
-                // lpszSourceUrlName is used afterwards.
+                // Copies the structure from the start of the buffer (80 bytes in a 32-bit process,
+                // 112 in a 64-bit one); only lpszSourceUrlName is used afterwards.
                 structure = (INTERNET_CACHE_ENTRY_INFOA)Marshal.PtrToStructure(lpNextCacheEntryInfo, typeof(INTERNET_CACHE_ENTRY_INFOA));
                 // Resets the in/out size to the real capacity before the next call, since the
                 // previous call may have changed it.
@@ -141,65 +153,53 @@ namespace tools
                 }
             }
             Marshal.FreeHGlobal(lpNextCacheEntryInfo);
+            FindCloseUrlCache(hFind);
         }
 
         /// <summary>
         /// url缓存信息结构
         /// </summary>
-        [StructLayout(LayoutKind.Explicit, Size=80)]
+        [StructLayout(LayoutKind.Sequential)]
         public struct INTERNET_CACHE_ENTRY_INFOA
         {
-            ///<summary> 条目的豁免时间 </summary>
-            [FieldOffset(0x4c)]
-            public uint dwExemptDelta;
-            ///<summary> 保留用以扩展 </summary>
-            [FieldOffset(0x4c)]
-            public uint dwReserved;
-            ///<summary> 缓存条目的头信息 </summary>
-            [FieldOffset(0x40)]
-            public IntPtr lpHeaderInfo;
-            ///<summary> 文件名扩展 </summary>
-            [FieldOffset(0x48)]
-            public IntPtr lpszFileExtension;
-            ///<summary> 包含条目文件名 </summary>
-            [FieldOffset(0x8)]
-            public IntPtr lpszLocalFileName;
+            ///<summary> 结构大小 </summary>
+            public uint dwStructSize;
             ///<summary> 条目对应的URL名 </summary>
-            [FieldOffset(4)]
             public IntPtr lpszSourceUrlName;
+            ///<summary> 包含条目文件名 </summary>
+            public IntPtr lpszLocalFileName;
             ///<summary> 条目缓存类型 </summary>
-            [FieldOffset(12)]
             public uint CacheEntryType;
-            ///<summary> 条目的命中率 </summary>
-            [FieldOffset(20)]
-            public uint dwHitRate;
-            ///<summary> 标头信息的大小 </summary>
-            [FieldOffset(0x44)]
-            public uint dwHeaderInfoSize;
-            ///<summary> 条目文件大小高位 </summary>
-            [FieldOffset(0x1c)]
-            public uint dwSizeHigh;
-            ///<summary> 条目文件大小低位 </summary>
-            [FieldOffset(0x18)]
-            public uint dwSizeLow;
             ///<summary> 条目的使用计数 </summary>
-            [FieldOffset(0x10)]
             public uint dwUseCount;
+            ///<summary> 条目的命中率 </summary>
+            public uint dwHitRate;
+            ///<summary> 条目文件大小低位 </summary>
+            public uint dwSizeLow;
+            ///<summary> 条目文件大小高位 </summary>
+            public uint dwSizeHigh;
+            ///<summary> 最后一次修改时间 </summary>
+            public FILETIME LastModifiedTime;
             ///<summary> 条目的过期时间 </summary>
-            [FieldOffset(40)]
             public FILETIME ExpireTime;
             ///<summary> 条目最后被访问的时间 </summary>
-            [FieldOffset(0x30)]
             public FILETIME LastAccessTime;
-            ///<summary> 最后一次修改时间 </summary>
-            [FieldOffset(0x20)]
-            public FILETIME LastModifiedTime;
             ///<summary> 最后一次同步更新的时间 </summary>
-            [FieldOffset(0x38)]
             public FILETIME LastSyncTime;
-            ///<summary> 结构大小 </summary>
-            [FieldOffset(0)]
-            public uint dwStructSize;
+            ///<summary> 缓存条目的头信息 </summary>
+            public IntPtr lpHeaderInfo;
+            ///<summary> 标头信息的大小 </summary>
+            public uint dwHeaderInfoSize;
+            ///<summary> 文件名扩展 </summary>
+            public IntPtr lpszFileExtension;
+            ///<summary> 条目的豁免时间 </summary>
+            public uint dwExemptDelta;
+            ///<summary> 保留用以扩展：与 dwExemptDelta 同一位置 </summary>
+            public uint dwReserved
+            {
+                get { return dwExemptDelta; }
+                set { dwExemptDelta = value; }
+            }
         }
     }
 }

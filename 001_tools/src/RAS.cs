@@ -12,6 +12,7 @@ namespace tools
     public struct RasEntryName
     {
         public int dwSize;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256 + 1)]
         public string szEntryName;
     }
 

@@ -142,28 +142,32 @@ namespace Q_search
                 Thread.Sleep(500);
                 file.outext(label_update, "开始替换现有数据");
                 Thread.Sleep(100);
-                dt.Rows.Clear();
-                file.outext(label2, "数据量：" + dt.Rows.Count.ToString());
-                Thread.Sleep(10);
-                using (StreamReader SR = new StreamReader(file_path, System.Text.Encoding.Default,true,512))
+                //查询在界面线程上读数据表：清空和重新填入期间锁住它，查询只见到替换前或替换后的数据
+                lock (dt)
                 {
-                    int i = 0;
-                    while (!SR.EndOfStream)
+                    dt.Rows.Clear();
+                    file.outext(label2, "数据量：" + dt.Rows.Count.ToString());
+                    Thread.Sleep(10);
+                    using (StreamReader SR = new StreamReader(file_path, System.Text.Encoding.Default,true,512))
                     {
-                        if (thread_close)
+                        int i = 0;
+                        while (!SR.EndOfStream)
                         {
-                            Thread.CurrentThread.Abort();
+                            if (thread_close)
+                            {
+                                Thread.CurrentThread.Abort();
+                            }
+                            string strLine = SR.ReadLine();
+                            string[] s_list = strLine.Split('|');
+                            DataRow row = dt.NewRow();
+                            row["quest"] = s_list[0].ToString().Trim();
+                            row["quest_str"] = s_list[1].ToString().Trim();
+                            row["answer"] = s_list[2].ToString().Trim();
+                            dt.Rows.Add(row);
                         }
-                        string strLine = SR.ReadLine();
-                        string[] s_list = strLine.Split('|');
-                        DataRow row = dt.NewRow();
-                        row["quest"] = s_list[0].ToString().Trim();
-                        row["quest_str"] = s_list[1].ToString().Trim();
-                        row["answer"] = s_list[2].ToString().Trim();
-                        dt.Rows.Add(row);
+                        SR.Close();
+                        SR.Dispose();
                     }
-                    SR.Close();
-                    SR.Dispose();
                 }
                 file.outext(label2, "数据量：" + dt.Rows.Count.ToString());
                 Thread.Sleep(10);
@@ -195,20 +199,23 @@ namespace Q_search
             }
             else
             {
-                int count = 0;
-                for (int i = 0; i < dt.Rows.Count; i++)
+                lock (dt)   //后台更新正在替换数据时等它替换完
                 {
-                    if (dt.Rows[i]["quest"].ToString().Contains(quest) || dt.Rows[i]["quest_str"].ToString().ToLower().Contains(quest))
+                    int count = 0;
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        this.myListView_list.ListViewItemAdd(i.ToString(), dt.Rows[i]["quest"].ToString()+"|"+dt.Rows[i]["answer"].ToString(), -1);
-                        count++;
-                        if (count == 10)
+                        if (dt.Rows[i]["quest"].ToString().ToLower().Contains(quest) || dt.Rows[i]["quest_str"].ToString().ToLower().Contains(quest))
                         {
-                            count = 0;
-                            return;
+                            this.myListView_list.ListViewItemAdd(i.ToString(), dt.Rows[i]["quest"].ToString()+"|"+dt.Rows[i]["answer"].ToString(), -1);
+                            count++;
+                            if (count == 10)
+                            {
+                                count = 0;
+                                return;
+                            }
                         }
-                    }
-                }               
+                    }               
+                }
             }
         }
 

@@ -1,10 +1,10 @@
 /*
  * Stand-in for WinINet's URL cache (wininet.dll), built as libwininet.so for tools.DeleteCache.
- * Only the four functions that DeleteCache calls are here. The cache is the folder named by the
+ * Only the five functions that DeleteCache calls are here. The cache is the folder named by the
  * WININET_CACHE_DIR setting: one entry a file, whose first line is the entry's source URL. Entries are
- * listed in file-name order. An entry is written in the layout of DeleteCache's
- * INTERNET_CACHE_ENTRY_INFOA: dwStructSize at 0, lpszSourceUrlName at 4, dwSizeLow at 0x18,
- * dwSizeHigh at 0x1c, the URL text after the 80-byte structure. Errors are left in errno, which
+ * listed in file-name order. An entry is written as an INTERNET_CACHE_ENTRY_INFOA in the process's
+ * own layout (pointers of the process's width, naturally aligned), with dwStructSize, the source URL
+ * pointer and dwSizeLow set, and the URL text after the structure. Errors are left in errno, which
  * Mono's Marshal.GetLastWin32Error reads.
  */
 #include <dirent.h>
@@ -19,7 +19,22 @@
 #define ERROR_FILE_NOT_FOUND 2
 #define ERROR_INSUFFICIENT_BUFFER 122
 #define ERROR_NO_MORE_ITEMS 259
-#define ENTRY_INFO_SIZE 80
+
+typedef struct {
+    uint32_t low, high;
+} filetime;
+
+typedef struct {
+    uint32_t dwStructSize;
+    char *lpszSourceUrlName;
+    char *lpszLocalFileName;
+    uint32_t CacheEntryType, dwUseCount, dwHitRate, dwSizeLow, dwSizeHigh;
+    filetime LastModifiedTime, ExpireTime, LastAccessTime, LastSyncTime;
+    char *lpHeaderInfo;
+    uint32_t dwHeaderInfoSize;
+    char *lpszFileExtension;
+    uint32_t dwExemptDelta;
+} entry_info;
 
 typedef struct {
     char **paths;
@@ -88,33 +103,28 @@ static char *read_url(const char *path, long *file_size)
 }
 
 /* Fills the next entry into info. On success moves on and returns 1; else sets errno, returns 0. */
-static int fill_next(cache_find *find, unsigned char *info, int *size)
+static int fill_next(cache_find *find, entry_info *info, int *size)
 {
     while (find->next < find->count) {
         long file_size;
         char *url = read_url(find->paths[find->next], &file_size);
         int needed;
-        uint32_t word;
-        char *text;
         if (!url) {
             find->next++;
             continue;
         }
-        needed = ENTRY_INFO_SIZE + (int)strlen(url) + 1;
+        needed = (int)sizeof(entry_info) + (int)strlen(url) + 1;
         if (info == NULL || *size < needed) {
             *size = needed;
             free(url);
             errno = ERROR_INSUFFICIENT_BUFFER;
             return 0;
         }
-        memset(info, 0, ENTRY_INFO_SIZE);
-        word = ENTRY_INFO_SIZE;
-        memcpy(info, &word, 4);
-        text = (char *)info + ENTRY_INFO_SIZE;
-        strcpy(text, url);
-        memcpy(info + 4, &text, sizeof(text));
-        word = (uint32_t)file_size;
-        memcpy(info + 0x18, &word, 4);
+        memset(info, 0, sizeof(entry_info));
+        info->dwStructSize = sizeof(entry_info);
+        info->lpszSourceUrlName = (char *)(info + 1);
+        strcpy(info->lpszSourceUrlName, url);
+        info->dwSizeLow = (uint32_t)file_size;
         *size = needed;
         free(url);
         find->next++;
@@ -145,6 +155,13 @@ void *FindFirstUrlCacheEntryA(const char *pattern, void *info, int *size)
 int FindNextUrlCacheEntryA(void *handle, void *info, int *size)
 {
     return fill_next((cache_find *)handle, info, size);
+}
+
+int FindCloseUrlCache(void *handle)
+{
+    if (handle)
+        close_cache((cache_find *)handle);
+    return handle != NULL;
 }
 
 int DeleteUrlCacheEntryA(const char *url)

@@ -60,11 +60,12 @@ namespace tools.Controls
                     if (crl is Label)
                     {
                         crl.Visible = false;
-                        e.Graphics.DrawString(crl.Text, crl.Font
-                            , new SolidBrush(crl.ForeColor)
-                            , crl.Left - this.panel_backimg.Left
-                            , crl.Top- this.panel_backimg.Top
-                            );
+                        using (SolidBrush brush = new SolidBrush(crl.ForeColor))
+                            e.Graphics.DrawString(crl.Text, crl.Font
+                                , brush
+                                , crl.Left
+                                , crl.Top
+                                );
                     }
                 }
             }

@@ -91,8 +91,8 @@ namespace tools.Controls
         }
 
         /// <summary>
-        /// The form's Text is the tab key, so a form whose title already has a header only selects
-        /// that tab and returns; the new form is never shown.
+        /// The form's Text is the tab key, so a form whose title already has a header, or an item
+        /// in the overflow menu, only selects that tab and returns; the new form is never shown.
         /// </summary>
         public void FormAddTabPage(Form MdiParent, Form myform)
         {
@@ -103,6 +103,12 @@ namespace tools.Controls
                     this.select_tab(myform.Text);
                     return;
                 }
+            }
+            // A header that overflowed into the menu is brought back as a menu click would.
+            if (this.MenuStrip.Items.ContainsKey(myform.Text))
+            {
+                this.MyMenu_Click(this.MenuStrip.Items[myform.Text], EventArgs.Empty);
+                return;
             }
             // A form must stop being top-level before it can be placed inside another control;
             // Windows Forms rejects adding a top-level form as a child.
@@ -186,8 +192,14 @@ namespace tools.Controls
                     else if (this.panel_tab.Controls[i].Name == share.Control_share.ThisClickFormTab)
                     {
                         // Outside "add" mode, the current tab is kept visible by moving the header
-                        // before it in tab order (previous direction) instead.
-                        key = this.panel_tab.GetNextControl(this.panel_tab.Controls[i], false).Name;
+                        // counted just before it, its left neighbour, instead; removing that one
+                        // leaves the current at index i. A current header that is the first
+                        // counted stays where it is.
+                        if (i + 1 == this.panel_tab.Controls.Count)
+                        {
+                            continue;
+                        }
+                        key = this.panel_tab.Controls[i + 1].Name;
                     }
                     else
                     {
@@ -195,7 +207,9 @@ namespace tools.Controls
                     }
                     // RemoveByKey matches on Name, so header names must be unique; the menu item
                     // reuses the same key.
+                    Control header = this.panel_tab.Controls[key];
                     this.panel_tab.Controls.RemoveByKey(key);
+                    header.Dispose();
                     ToolStripMenuItem item = new ToolStripMenuItem();
                     item.Text = key;
                     item.Name = key;
@@ -476,6 +490,7 @@ namespace tools.Controls
                         str = this.panel_tab.GetNextControl(tab2, true).Name;
                     }
                     this.panel_tab.Controls.Remove(tab2);
+                    tab2.Dispose();
                 }
                 num++;
             }
@@ -488,6 +503,7 @@ namespace tools.Controls
                         form.Close();
                     }
                     this.panel_main.Controls.Remove(control);
+                    control.Dispose();
                 }
             }
             // If no header matched the current name, str stays empty, so every page is hidden and

@@ -337,6 +337,8 @@ namespace tools.Controls
            // Skips filling when no table of that name was produced, leaving the list as it was.
            if (myfun.MyDs.Tables[tabelname] != null)
             {
+                // A new fill replaces the rows of the one before.
+                this.listView.Items.Clear();
                 for (int i = 0; i < myfun.MyDs.Tables[tabelname].Rows.Count; i++)
                 {
                     // The first field of each row becomes the item text and the remaining fields

@@ -152,16 +152,17 @@ namespace tools.Controls
             }
             else
             {
-                int whichdo = 0;
+                int whichdo = -1;
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    if (Items[i].Tag.ToString() == tag)
+                    if (Items[i].Tag != null && Items[i].Tag.ToString() == tag)
                     {
                         whichdo = i;
                         break;
                     }
                 }
-                Items[whichdo].SubItems[ColumnIndex].Text = Value;
+                if (whichdo >= 0)
+                    Items[whichdo].SubItems[ColumnIndex].Text = Value;
             }
         }
 

@@ -287,7 +287,7 @@ namespace tools.Controls
                 {
                     MessageBox.Show(strMsg);
                     if (textBox.Text.Length < 1) return;
-                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Remove(i, 1);
                 }
             }
             if (Islong)
@@ -309,7 +309,7 @@ namespace tools.Controls
                 {
                     MessageBox.Show(strMsg);
                     if (textBox.Text.Length < 1) return;
-                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Remove(i, 1);
                 }
             }
             if (Ischar)
@@ -331,7 +331,7 @@ namespace tools.Controls
                 {
                     MessageBox.Show(strMsg);
                     if (textBox.Text.Length < 1) return;
-                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Remove(i, 1);
                 }
             }
             if (Isphone)
@@ -353,7 +353,7 @@ namespace tools.Controls
                 {
                     MessageBox.Show(strMsg);
                     if (textBox.Text.Length < 1) return;
-                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Remove(i, 1);
                 }
             }
         }

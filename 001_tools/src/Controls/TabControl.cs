@@ -84,7 +84,7 @@ namespace tools.Controls
         {
             if (MytabControl.TabCount > 1)
             {
-                tab_close.Visible = true;
+                tab_close.Visible = MytabControl.SelectedIndex != 0;//登陆页不显示关闭按钮
                 this.tab_close.Enabled = true;
             }
             else

@@ -136,10 +136,10 @@ namespace tools.Controls
                     // only the text shows over the strip's background image.
                     c.Visible = false;
 
-                    // The label's Left and Top are already relative to the strip, so subtracting
-                    // the strip's own offset shifts the text: a label at (3,5) in a strip at (1,1)
-                    // is drawn at (2,4).
-                    e.Graphics.DrawString(c.Text, c.Font, new SolidBrush(c.ForeColor), c.Left - panel_title.Left, c.Top - panel_title.Top);
+                    // The label's Left and Top are already relative to the strip, so the text is
+                    // drawn where the label sits: a label at (3,5) is drawn at (3,5).
+                    using (SolidBrush brush = new SolidBrush(c.ForeColor))
+                        e.Graphics.DrawString(c.Text, c.Font, brush, c.Left, c.Top);
                 }
             }
         }

@@ -113,6 +113,8 @@ namespace tools.form
             {
                 if (!listener.Connected) 
                 {
+                    // The attempt failed: the socket is released before the failure is reported.
+                    listener.Close();
                     ProcessRequest(string.Format("Client Connect fail!"),-1);
                 }
                 else

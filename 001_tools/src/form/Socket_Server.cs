@@ -23,6 +23,7 @@ namespace tools.form
 
         public myClientState[] myClient = new myClientState[nMaxClient];
         private bool isAccepting = false;
+        private Socket listenSocket = null;     //StartListening 的监听套接字，StopListening 关闭它
 
         private onServerReceiveEventHandler h;
         public event onServerReceiveEventHandler onServerReceivedChanged
@@ -50,7 +51,15 @@ namespace tools.form
         private void acceptCallback(IAsyncResult ar)
         {
             Socket workSocket = (Socket)ar.AsyncState;
-            Socket newWorkSocket = workSocket.EndAccept(ar);
+            Socket newWorkSocket;
+            try
+            {
+                newWorkSocket = workSocket.EndAccept(ar);
+            }
+            catch (Exception)   //StopListening 已关闭监听套接字
+            {
+                return;
+            }
 
             if (isAccepting)
             {
@@ -66,6 +75,8 @@ namespace tools.form
                 if (i >= nMaxClient)    //如果已到最大用户限度
                 {
                     ProcessRequest(string.Format("客户端连接数超过{0}，本次请求被拒绝", nMaxClient), -1, i);
+                    newWorkSocket.Close();
+                    workSocket.BeginAccept(new AsyncCallback(acceptCallback), workSocket);
                     return;
                 }
                 else
@@ -75,13 +86,17 @@ namespace tools.form
                     myClient[i].isConnected = true;
                 }
 
+                //接收回调可能随即关闭套接字（客户端连上就断开），先记下对方地址
+                EndPoint remote = newWorkSocket.RemoteEndPoint;
                 newWorkSocket.BeginReceive(myClient[i].bRecvBuffer, 0, nBufferSize, 0,
                     new System.AsyncCallback(readCallback), myClient[i]);
-                ProcessRequest(string.Format("Client {0}, joined", newWorkSocket.RemoteEndPoint), 1, i);
+                ProcessRequest(string.Format("Client {0}, joined", remote), 1, i);
 
                 //Continue to accept 
                 workSocket.BeginAccept(new AsyncCallback(acceptCallback), workSocket);
             }
+            else
+                newWorkSocket.Close();
         }
         public virtual void Close()
         {
@@ -148,7 +163,9 @@ namespace tools.form
                 remote = workSocket.RemoteEndPoint;
                 if (!workSocket.Connected)
                 {
-                    Close(CurrentClient.nClient);
+                    //Close(n) 可能已空出这个位置并给了新客户端：只关仍是本套接字的位置
+                    if (myClient[CurrentClient.nClient].workSocket == workSocket)
+                        Close(CurrentClient.nClient);
                     ProcessRequest(string.Format("Client {0}, Close", remote), 2, CurrentClient.nClient);
                     return;
                 }
@@ -198,17 +215,20 @@ namespace tools.form
                         new System.AsyncCallback(readCallback), CurrentClient);
                     return;
                 }
-                Close(CurrentClient.nClient);
+                if (myClient[CurrentClient.nClient].workSocket == workSocket)
+                    Close(CurrentClient.nClient);
                 ProcessRequest(string.Format("Client {0}, Close", remote), -1, CurrentClient.nClient);
             }
             catch (SocketException se)
             {
-                Close(CurrentClient.nClient);
+                if (myClient[CurrentClient.nClient].workSocket == workSocket)
+                    Close(CurrentClient.nClient);
                 ProcessRequest(se.ToString(), se.ErrorCode, CurrentClient.nClient);
             }
             catch (Exception e)
             {
-                Close(CurrentClient.nClient);
+                if (myClient[CurrentClient.nClient].workSocket == workSocket)
+                    Close(CurrentClient.nClient);
 
                 ProcessRequest(string.Format("Error from Client {0},{1}", remote, e.Message), -1, CurrentClient.nClient);
             }
@@ -296,6 +316,7 @@ namespace tools.form
         {
             IPEndPoint ipEnd = new IPEndPoint(Dns.Resolve(Dns.GetHostName()).AddressList[0], nPort);
             Socket socketTcp = new Socket(ipEnd.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+            listenSocket = socketTcp;
             try
             {
                 socketTcp.Bind(ipEnd);
@@ -311,6 +332,8 @@ namespace tools.form
         public void StopListening()
         {
             isAccepting = false;
+            if (listenSocket != null)
+                listenSocket.Close();
         }
     }
 }

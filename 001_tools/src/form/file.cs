@@ -181,6 +181,7 @@ namespace tools.form
         #endregion
 
         #region 填写日志文件
+        private static readonly Object log_lock = new Object();//各写日志线程依次追加
         public void FillLogFile(String FillPath, String FillStr)
         {
             Thread F = new Thread(new ParameterizedThreadStart(fill_log_file));
@@ -192,7 +193,10 @@ namespace tools.form
             String path = parts[0];
             String get = parts[1];
            
-            File.AppendAllText(path, get+"\r\n");
+            lock (log_lock)
+            {
+                File.AppendAllText(path, get+"\r\n");
+            }
 
         }
         #endregion

@@ -31,11 +31,13 @@ namespace tools.form
        public DataSet getds(string strSql, string table_name)
        {
            DataSet ds = new DataSet();
-           OleDbConnection myconn = new OleDbConnection(ConnStr);
-           myconn.Open();
-           OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
-           mydap.Fill(ds, table_name);
-           myconn.Close();
+           using (OleDbConnection myconn = new OleDbConnection(ConnStr))
+           {
+               myconn.Open();
+               OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
+               mydap.Fill(ds, table_name);
+               myconn.Close();
+           }
            return ds;
        }
 
@@ -44,11 +46,13 @@ namespace tools.form
        {
            try
            {
-               OleDbConnection myconn = new OleDbConnection(ConnStr);
-               myconn.Open();
-               OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
-               mydap.Fill(ds, table_name);
-               myconn.Close();
+               using (OleDbConnection myconn = new OleDbConnection(ConnStr))
+               {
+                   myconn.Open();
+                   OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
+                   mydap.Fill(ds, table_name);
+                   myconn.Close();
+               }
            }
            catch (Exception ex)
            {
@@ -59,11 +63,13 @@ namespace tools.form
        public void FillPageDs(int now_page, int page_size, string strSql, DataSet ds, string table_name)
        {
            if (now_page < 1) now_page = 1;
-           OleDbConnection myconn = new OleDbConnection(ConnStr);
-           myconn.Open();
-           OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
-           mydap.Fill(ds, (now_page - 1) * page_size, page_size, table_name);
-           myconn.Close();
+           using (OleDbConnection myconn = new OleDbConnection(ConnStr))
+           {
+               myconn.Open();
+               OleDbDataAdapter mydap = new OleDbDataAdapter(strSql, myconn);
+               mydap.Fill(ds, (now_page - 1) * page_size, page_size, table_name);
+               myconn.Close();
+           }
        }
 
        #region 绑定ComboBox控件[集合或数据表]
@@ -94,8 +100,16 @@ namespace tools.form
                comb.Text = text;
        }
        private delegate void DelegateSetComboxText(ComboBox comb, string text);
+       private delegate void DelegateSelectBindComboBox(DataTable mydt, string str_Text, string str_Value, string str_CompareValue, ComboBox comb);
        public void SelectBindComboBox(DataTable mydt, string str_Text, string str_Value, string str_CompareValue, ComboBox comb)
        {
+           //绑定在控件线程上进行，选中也须等绑定完成后在该线程上进行
+           if (comb.InvokeRequired)
+           {
+               DelegateSelectBindComboBox d = new DelegateSelectBindComboBox(SelectBindComboBox);
+               comb.BeginInvoke(d, new Object[] { mydt, str_Text, str_Value, str_CompareValue, comb });
+               return;
+           }
            BindComboBox(mydt, str_Text, str_Value, comb);
            for (int i = 0; i < comb.Items.Count; i++)
            {

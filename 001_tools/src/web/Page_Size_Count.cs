@@ -108,8 +108,8 @@ namespace tools.web
 
             if (link_style == "images")
             {
-                // The first and last links append "&now_page=N" directly to Url, and the last one
-                // points at the computed page total.
+                // The first and last links, like the numbered ones, append "&now_page=N" directly
+                // to Url, and the last one points at the computed page total.
                 string lnk_first_images_str = "<li style=\"" + li_style + "; margin: 2px 2px 0px 2px;\"><a href=\"" + Url + "&now_page=1\"><img alt=\"第一页\" src=\"" + lnk_first_images + "\"></img></a></li>";
                 string lnk_last_images_str = "<li style=\"" + li_style + "; margin: 2px 2px 0px 2px;\"><a href=\"" + Url + "&now_page=" + all_page_count + "\"><img alt=\"末一页\" src=\"" + lnk_last_images + "\"></img></a></li>";
                 string page_link_str = page_link(now_page, page_size, all_page_count, all_count, page_list_count);
@@ -174,7 +174,7 @@ namespace tools.web
                     {
                         color_str = color;
                     }
-                    return_str = return_str + "<li style=\"" + li_style + "\"><a href=\"" + Url + "now_page=" + page_index + "\"><span style=\"color: " + color_str + ";\">" + page_index + "</span></a></li>";
+                    return_str = return_str + "<li style=\"" + li_style + "\"><a href=\"" + Url + "&now_page=" + page_index + "\"><span style=\"color: " + color_str + ";\">" + page_index + "</span></a></li>";
                 }
             }
             else
@@ -196,7 +196,7 @@ namespace tools.web
                     {
                         color_str = color;
                     }
-                    return_str = return_str + "<li style=\"" + li_style + "\"><a href=\"" + Url + "now_page=" + page_index + "\"><span style=\"color: " + color_str + ";\">" + page_index + "</span></a></li>";
+                    return_str = return_str + "<li style=\"" + li_style + "\"><a href=\"" + Url + "&now_page=" + page_index + "\"><span style=\"color: " + color_str + ";\">" + page_index + "</span></a></li>";
                 }
             }
             return return_str;

@@ -30,25 +30,43 @@ namespace tools.web
         {
             DataSet ds = new DataSet();
             myconn.Open();
-            mydap = new OleDbDataAdapter(strSql, myconn);
-            mydap.Fill(ds, table_name);
-            myconn.Close();
+            try
+            {
+                mydap = new OleDbDataAdapter(strSql, myconn);
+                mydap.Fill(ds, table_name);
+            }
+            finally
+            {
+                myconn.Close();
+            }
             return ds;
         }
         public void FillDs(string strSql, DataSet ds, string table_name)
         {
             myconn.Open();
-            mydap = new OleDbDataAdapter(strSql, myconn);
-            mydap.Fill(ds, table_name);
-            myconn.Close();
+            try
+            {
+                mydap = new OleDbDataAdapter(strSql, myconn);
+                mydap.Fill(ds, table_name);
+            }
+            finally
+            {
+                myconn.Close();
+            }
         }
         public void FillPageDs(int now_page, int page_size, string strSql, DataSet ds, string table_name)
         {
             if (now_page < 1) now_page = 1;
             myconn.Open();
-            mydap = new OleDbDataAdapter(strSql, myconn);
-            mydap.Fill(ds, (now_page - 1) * page_size, page_size, table_name);
-            myconn.Close();
+            try
+            {
+                mydap = new OleDbDataAdapter(strSql, myconn);
+                mydap.Fill(ds, (now_page - 1) * page_size, page_size, table_name);
+            }
+            finally
+            {
+                myconn.Close();
+            }
         }
 
         #region 绑定DropDownList控件[集合或数据表]

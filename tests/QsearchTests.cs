@@ -171,6 +171,8 @@ public class QsearchTests : IDisposable
             Environment.CurrentDirectory = folder;
             ToolStripMenuItem register = (ToolStripMenuItem)window.MainMenuStrip.Items[0];
             ((ToolStripMenuItem)register.DropDownItems[2]).PerformClick();
+            //每个地址由各自的进程记下：等第一个记完再点第二个，记录的顺序才确定
+            Assert.True(Ui.Pump(() => File.Exists(record) && File.ReadAllLines(record).Length == 1));
             LinkLabel punch = Ui.Find<LinkLabel>(window, "推广员打卡");
             Ui.Raise(punch, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(punch.Links[0]));
             Assert.True(Ui.Pump(() => File.Exists(record) && File.ReadAllLines(record).Length == 2));

@@ -125,15 +125,15 @@ namespace tools.Controls
             this.panel_tab.Controls.Add(tab);
             // Casting every child to FormTab assumes panel_tab holds nothing else; any other
             // control type here would throw an InvalidCastException.
-            foreach (FormTab tab2 in this.panel_tab.Controls)
+            foreach (FormTab t in this.panel_tab.Controls)
             {
-                if (tab2.Name == myform.Text)
+                if (t.Name == myform.Text)
                 {
-                    tab2.BackImg("selected");
+                    t.BackImg("selected");
                 }
                 else
                 {
-                    tab2.BackImg("unselect");
+                    t.BackImg("unselect");
                 }
             }
             tab.ControlClick += new EventHandler(this.formtab_ControlClick);
@@ -148,11 +148,11 @@ namespace tools.Controls
             panel.Dock = DockStyle.Fill;
             panel.Name = myform.Text;
             // Hides every other page; the new page keeps its default visibility.
-            foreach (Control control2 in this.panel_main.Controls)
+            foreach (Control control in this.panel_main.Controls)
             {
-                if (control2.Name != myform.Text)
+                if (control.Name != myform.Text)
                 {
-                    control2.Visible = false;
+                    control.Visible = false;
                 }
             }
             myform.Show();
@@ -178,12 +178,12 @@ namespace tools.Controls
         /// </summary>
         private void fix_tab_len_min(string mode)
         {
-            int num = 0;
+            int total_width = 0;
             for (int i = this.panel_tab.Controls.Count - 1; i >= 0; i--)
             {
-                num += this.panel_tab.Controls[i].Size.Width;
+                total_width += this.panel_tab.Controls[i].Size.Width;
                 string key = "";
-                if (num > this.panel_tab.Size.Width)
+                if (total_width > this.panel_tab.Size.Width)
                 {
                     if (mode == "add")
                     {
@@ -227,19 +227,18 @@ namespace tools.Controls
         /// </summary>
         private void fix_tab_len_max()
         {
-            int num = 0;
+            int total_width = 0;
             for (int i = this.panel_tab.Controls.Count - 1; i >= 0; i--)
             {
-                num += this.panel_tab.Controls[i].Size.Width;
+                total_width += this.panel_tab.Controls[i].Size.Width;
             }
             for (int j = this.MenuStrip.Items.Count - 1; j >= 0; j--)
             {
                 FormTab tab = new FormTab();
                 tab.Name = this.MenuStrip.Items[j].Name;
                 tab.FormTitle = tab.Name;
-                int width = tab.Size.Width;
-                num += width;
-                if (num < this.panel_tab.Size.Width)
+                total_width += tab.Size.Width;
+                if (total_width < this.panel_tab.Size.Width)
                 {
                     tab.Dock = DockStyle.Left;
                     tab.ControlClick += new EventHandler(this.formtab_ControlClick);
@@ -359,7 +358,7 @@ namespace tools.Controls
         }
 
         /// <summary>
-        /// Lays out a top strip, panel1, 0x15 high, holding panel_tab as fill and panel_ctrl docked
+        /// Lays out a top strip, panel1, 21 high, holding panel_tab as fill and panel_ctrl docked
         /// right with the more and close buttons. Below it, panel2 fills the rest and holds
         /// panel_main, where the pages go.
         /// </summary>
@@ -381,20 +380,20 @@ namespace tools.Controls
             this.panel_ctrl.SuspendLayout();
             base.SuspendLayout();
             this.MenuStrip.Name = "MenuStrip";
-            this.MenuStrip.Size = new Size(0x3d, 4);
+            this.MenuStrip.Size = new Size(61, 4);
             this.panel2.BackgroundImage = global::tools.Properties.Resources._506EAA;
             this.panel2.Controls.Add(this.panel_main);
             this.panel2.Dock = DockStyle.Fill;
-            this.panel2.Location = new Point(0, 0x15);
+            this.panel2.Location = new Point(0, 21);
             this.panel2.Name = "panel2";
             this.panel2.Padding = new Padding(1, 0, 1, 1);
-            this.panel2.Size = new Size(0x1a7, 0x158);
+            this.panel2.Size = new Size(423, 344);
             this.panel2.TabIndex = 1;
             this.panel_main.BackColor = Color.White;
             this.panel_main.Dock = DockStyle.Fill;
             this.panel_main.Location = new Point(1, 0);
             this.panel_main.Name = "panel_main";
-            this.panel_main.Size = new Size(0x1a5, 0x157);
+            this.panel_main.Size = new Size(421, 343);
             this.panel_main.TabIndex = 0;
             this.panel1.BackColor = Color.White;
             this.panel1.BackgroundImage = global::tools.Properties.Resources.FormTabTitle_bg1;
@@ -403,13 +402,13 @@ namespace tools.Controls
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Location = new Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x1a7, 0x15);
+            this.panel1.Size = new Size(423, 21);
             this.panel1.TabIndex = 0;
             this.panel_tab.BackgroundImage = global::tools.Properties.Resources.FormTabTitle_bg1;
             this.panel_tab.Dock = DockStyle.Fill;
             this.panel_tab.Location = new Point(0, 0);
             this.panel_tab.Name = "panel_tab";
-            this.panel_tab.Size = new Size(380, 0x15);
+            this.panel_tab.Size = new Size(380, 21);
             this.panel_tab.TabIndex = 1;
             this.Close_button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.Close_button.BackColor = Color.Transparent;
@@ -436,7 +435,7 @@ namespace tools.Controls
             this.panel_ctrl.Dock = DockStyle.Right;
             this.panel_ctrl.Location = new Point(380, 0);
             this.panel_ctrl.Name = "panel_ctrl";
-            this.panel_ctrl.Size = new Size(0x2b, 0x15);
+            this.panel_ctrl.Size = new Size(43, 21);
             this.panel_ctrl.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
@@ -444,7 +443,7 @@ namespace tools.Controls
             base.Controls.Add(this.panel2);
             base.Controls.Add(this.panel1);
             base.Name = "FormTabContorl";
-            base.Size = new Size(0x1a7, 0x16d);
+            base.Size = new Size(423, 365);
             this.panel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             ((ISupportInitialize)this.Close_button).EndInit();
@@ -460,39 +459,35 @@ namespace tools.Controls
         /// </summary>
         private void Close_button_Click(object sender, EventArgs e)
         {
-            string str = "";
-            FormTab tab = new FormTab();
-            int num = 1;
-            int num2 = this.panel_tab.Controls.Count;
-            foreach (FormTab tab2 in this.panel_tab.Controls)
+            string next_tab = "";
+            foreach (FormTab tab in this.panel_tab.Controls)
             {
-                if (tab2.Name == share.Control_share.ThisClickFormTab)
+                if (tab.Name == share.Control_share.ThisClickFormTab)
                 {
                     // A header with no neighbour in either direction is the only tab, so the
                     // method returns and leaves it open.
-                    if ((this.panel_tab.GetNextControl(tab2, true) == null) && (this.panel_tab.GetNextControl(tab2, false) == null))
+                    if ((this.panel_tab.GetNextControl(tab, true) == null) && (this.panel_tab.GetNextControl(tab, false) == null))
                     {
                         return;
                     }
                     // GetNextControl follows tab order: the forward neighbour is chosen whenever
                     // one exists, and the previous one is used only when the closed tab is the
                     // last.
-                    if ((this.panel_tab.GetNextControl(tab2, true) != null) && (this.panel_tab.GetNextControl(tab2, false) == null))
+                    if ((this.panel_tab.GetNextControl(tab, true) != null) && (this.panel_tab.GetNextControl(tab, false) == null))
                     {
-                        str = this.panel_tab.GetNextControl(tab2, true).Name;
+                        next_tab = this.panel_tab.GetNextControl(tab, true).Name;
                     }
-                    if ((this.panel_tab.GetNextControl(tab2, true) == null) && (this.panel_tab.GetNextControl(tab2, false) != null))
+                    if ((this.panel_tab.GetNextControl(tab, true) == null) && (this.panel_tab.GetNextControl(tab, false) != null))
                     {
-                        str = this.panel_tab.GetNextControl(tab2, false).Name;
+                        next_tab = this.panel_tab.GetNextControl(tab, false).Name;
                     }
-                    if ((this.panel_tab.GetNextControl(tab2, true) != null) && (this.panel_tab.GetNextControl(tab2, false) != null))
+                    if ((this.panel_tab.GetNextControl(tab, true) != null) && (this.panel_tab.GetNextControl(tab, false) != null))
                     {
-                        str = this.panel_tab.GetNextControl(tab2, true).Name;
+                        next_tab = this.panel_tab.GetNextControl(tab, true).Name;
                     }
-                    this.panel_tab.Controls.Remove(tab2);
-                    tab2.Dispose();
+                    this.panel_tab.Controls.Remove(tab);
+                    tab.Dispose();
                 }
-                num++;
             }
             foreach (Control control in this.panel_main.Controls)
             {
@@ -506,9 +501,9 @@ namespace tools.Controls
                     control.Dispose();
                 }
             }
-            // If no header matched the current name, str stays empty, so every page is hidden and
-            // the current name is set to empty.
-            this.select_tab(str);
+            // If no header matched the current name, next_tab stays empty, so every page is hidden
+            // and the current name is set to empty.
+            this.select_tab(next_tab);
             this.fix_tab_len_max();
         }
     }

@@ -57,13 +57,11 @@ namespace tools
         /// after writing the size it needs. That byte count for the first entry is the result; the
         /// handle is discarded.
         /// </summary>
-        [STAThread]
         public int CacheSize()
         {
-            int lpdwFirstCacheEntryInfoBufferSize = 0;
-            IntPtr hFind = IntPtr.Zero;
-            hFind = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref lpdwFirstCacheEntryInfoBufferSize);
-            return lpdwFirstCacheEntryInfoBufferSize;
+            int entrySize = 0;
+            FindFirstUrlCacheEntry(null, IntPtr.Zero, ref entrySize);
+            return entrySize;
         }
 
         /// <summary>
@@ -83,14 +81,14 @@ namespace tools
 
         public static void Main()
         {
-            long lpGroupId = 0L;
-            int lpdwFirstCacheEntryInfoBufferSize = 0;
-            int lpdwNextCacheEntryInfoBufferSize = 0;
-            IntPtr lpNextCacheEntryInfo = IntPtr.Zero;
-            INTERNET_CACHE_ENTRY_INFOA structure;
+            long groupId = 0L;
+            int entrySize = 0;
+            int bufferSize = 0;
+            IntPtr entryInfo = IntPtr.Zero;
+            INTERNET_CACHE_ENTRY_INFOA entry;
             IntPtr hFind = IntPtr.Zero;
-            bool flag = false;
-            hFind = FindFirstUrlCacheGroup(0, 0, IntPtr.Zero, 0, ref lpGroupId, IntPtr.Zero);
+            bool succeeded = false;
+            hFind = FindFirstUrlCacheGroup(0, 0, IntPtr.Zero, 0, ref groupId, IntPtr.Zero);
             // A non-null handle together with last error 0x103 ends the method before any entry is
             // touched.
             if ((hFind != IntPtr.Zero) && (0x103 == Marshal.GetLastWin32Error()))
@@ -103,56 +101,56 @@ namespace tools
                 FindCloseUrlCache(hFind);
             }
             // Sizing call with no buffer: the required byte count for the first entry is written
-            // into lpdwFirstCacheEntryInfoBufferSize.
-            hFind = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref lpdwFirstCacheEntryInfoBufferSize);
+            // into entrySize.
+            hFind = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref entrySize);
             if ((hFind != IntPtr.Zero) && (0x103 == Marshal.GetLastWin32Error()))
             {
                 FindCloseUrlCache(hFind);
                 return;
             }
-            // lpdwNextCacheEntryInfoBufferSize keeps the allocated capacity, because each API call
-            // overwrites the ref size it is given.
-            lpdwNextCacheEntryInfoBufferSize = lpdwFirstCacheEntryInfoBufferSize;
-            lpNextCacheEntryInfo = Marshal.AllocHGlobal(lpdwNextCacheEntryInfoBufferSize);
+            // bufferSize keeps the allocated capacity, because each API call overwrites the ref
+            // size it is given.
+            bufferSize = entrySize;
+            entryInfo = Marshal.AllocHGlobal(bufferSize);
             // Second call with the allocated buffer fills it with the first entry and opens the
             // entry enumeration handle used below.
-            hFind = FindFirstUrlCacheEntry(null, lpNextCacheEntryInfo, ref lpdwFirstCacheEntryInfoBufferSize);
+            hFind = FindFirstUrlCacheEntry(null, entryInfo, ref entrySize);
             while (true)
             {
                 // A capacity of 0 means the sizing call reported nothing to allocate for, so there
                 // is no entry data to read.
-                if (lpdwNextCacheEntryInfoBufferSize == 0)
+                if (bufferSize == 0)
                 {
                     return;
                 }
-                // Copies the structure from the start of the buffer (80 bytes in a 32-bit process,
+                // Copies the entry from the start of the buffer (80 bytes in a 32-bit process,
                 // 112 in a 64-bit one); only lpszSourceUrlName is used afterwards.
-                structure = (INTERNET_CACHE_ENTRY_INFOA)Marshal.PtrToStructure(lpNextCacheEntryInfo, typeof(INTERNET_CACHE_ENTRY_INFOA));
+                entry = (INTERNET_CACHE_ENTRY_INFOA)Marshal.PtrToStructure(entryInfo, typeof(INTERNET_CACHE_ENTRY_INFOA));
                 // Resets the in/out size to the real capacity before the next call, since the
                 // previous call may have changed it.
-                lpdwFirstCacheEntryInfoBufferSize = lpdwNextCacheEntryInfoBufferSize;
-                flag = DeleteUrlCacheEntry(structure.lpszSourceUrlName);
-                if (!flag)
+                entrySize = bufferSize;
+                succeeded = DeleteUrlCacheEntry(entry.lpszSourceUrlName);
+                if (!succeeded)
                 {
-                    flag = FindNextUrlCacheEntry(hFind, lpNextCacheEntryInfo, ref lpdwFirstCacheEntryInfoBufferSize);
+                    succeeded = FindNextUrlCacheEntry(hFind, entryInfo, ref entrySize);
                 }
                 // A failed call with last error 0x103 leaves the loop and reaches FreeHGlobal
                 // below.
-                if (!flag && (0x103 == Marshal.GetLastWin32Error()))
+                if (!succeeded && (0x103 == Marshal.GetLastWin32Error()))
                 {
                     break;
                 }
                 // The API wrote a required size larger than the buffer, so the buffer is grown and
                 // the fetch retried; with a capacity of 600 and a reported need of 900, the buffer
                 // becomes 900 bytes.
-                if (!flag && (lpdwFirstCacheEntryInfoBufferSize > lpdwNextCacheEntryInfoBufferSize))
+                if (!succeeded && (entrySize > bufferSize))
                 {
-                    lpdwNextCacheEntryInfoBufferSize = lpdwFirstCacheEntryInfoBufferSize;
-                    lpNextCacheEntryInfo = Marshal.ReAllocHGlobal(lpNextCacheEntryInfo, (IntPtr) lpdwNextCacheEntryInfoBufferSize);
-                    flag = FindNextUrlCacheEntry(hFind, lpNextCacheEntryInfo, ref lpdwFirstCacheEntryInfoBufferSize);
+                    bufferSize = entrySize;
+                    entryInfo = Marshal.ReAllocHGlobal(entryInfo, (IntPtr) bufferSize);
+                    succeeded = FindNextUrlCacheEntry(hFind, entryInfo, ref entrySize);
                 }
             }
-            Marshal.FreeHGlobal(lpNextCacheEntryInfo);
+            Marshal.FreeHGlobal(entryInfo);
             FindCloseUrlCache(hFind);
         }
 

@@ -108,13 +108,13 @@ namespace tools.form
 
         protected void ConnectCallback(IAsyncResult ar)
         {
-            Socket listener = (Socket)ar.AsyncState;
+            Socket client = (Socket)ar.AsyncState;
             try
             {
-                if (!listener.Connected) 
+                if (!client.Connected) 
                 {
                     // The attempt failed: the socket is released before the failure is reported.
-                    listener.Close();
+                    client.Close();
                     ProcessRequest(string.Format("Client Connect fail!"),-1);
                 }
                 else
@@ -122,11 +122,11 @@ namespace tools.form
                     // The flag is set only here, so IsConnected stays false until the asynchronous
                     // connect completes.
                     isConnected = true;
-                    listener.EndConnect(ar);
-                    listener.BeginReceive(
+                    client.EndConnect(ar);
+                    client.BeginReceive(
                         bRecvBuffer, 0, nBufferSize, 0,
-                        new AsyncCallback(readCallback), listener);
-                    ProcessRequest(string.Format("Client Connect to {0}",listener.RemoteEndPoint),1);
+                        new AsyncCallback(readCallback), client);
+                    ProcessRequest(string.Format("Client Connect to {0}",client.RemoteEndPoint),1);
                 }
             }
             catch (Exception)
@@ -159,20 +159,20 @@ namespace tools.form
 
         protected void readCallback(IAsyncResult ar)
         {
-            Socket listener = (Socket)ar.AsyncState;
+            Socket client = (Socket)ar.AsyncState;
             EndPoint remote = null;
             try
             {
                 // Read before Close: a socket that is shut down or closed no longer gives it.
-                remote = listener.RemoteEndPoint;
-                if (!listener.Connected)
+                remote = client.RemoteEndPoint;
+                if (!client.Connected)
                 {
                     Close();
                     ProcessRequest(string.Format("Client {0}, Close", remote), 2);
                     return;
                 }
                 bool bProcessPacket = true;
-                int ndx = listener.EndReceive(ar);
+                int ndx = client.EndReceive(ar);
                 if (ndx <= 0)
                 {
                     Close();
@@ -228,9 +228,9 @@ namespace tools.form
                     }
                 }
                 // The next read is posted once this one is processed, so frames arrive in order.
-                listener.BeginReceive(
+                client.BeginReceive(
                     bRecvBuffer, 0, nBufferSize, 0,
-                    new AsyncCallback(readCallback), listener);
+                    new AsyncCallback(readCallback), client);
             }
             catch (SocketException er)
             {
@@ -248,10 +248,10 @@ namespace tools.form
 
         private void sendCallback(IAsyncResult ar)
         {
-            Socket listener = (Socket)ar.AsyncState;
+            Socket client = (Socket)ar.AsyncState;
             try
             {
-                listener.EndSend(ar);
+                client.EndSend(ar);
             }
             catch (Exception)
             {

@@ -25,11 +25,11 @@ namespace tools.form
         private bool isAccepting = false;
         private Socket listenSocket = null;     //StartListening 的监听套接字，StopListening 关闭它
 
-        private onServerReceiveEventHandler h;
+        private onServerReceiveEventHandler receivedHandler;
         public event onServerReceiveEventHandler onServerReceivedChanged
         {
-            add { h += value; }
-            remove { h -= value; }
+            add { receivedHandler += value; }
+            remove { receivedHandler -= value; }
         }
 
 
@@ -148,8 +148,8 @@ namespace tools.form
         }
         protected virtual void ProcessRequest(string strLine, int nType, int nClient)
         {
-            if (h != null)
-            { h(this, strLine, nType, nClient); }
+            if (receivedHandler != null)
+            { receivedHandler(this, strLine, nType, nClient); }
         }
         private void readCallback(IAsyncResult ar)
         {

@@ -20,7 +20,6 @@ namespace Q_search
         tools.form.check_str_sub check = new tools.form.check_str_sub();
 
         DataTable dt = new DataTable("quest");
-        string conn = "";
         int db_count = 0;
         bool thread_close = false;
         string file_path = "";
@@ -95,7 +94,6 @@ namespace Q_search
                 Thread.Sleep(30);
                 File.WriteAllText(file_path, "", Encoding.Default);
                 string[] text = new string[count];
-                int aa = 0;
                 foreach (Match m in mc)
                 {
                     try
@@ -106,18 +104,17 @@ namespace Q_search
                             return;
                         }
                         db_add++;
-                        aa++;
                         string quest = "";
                         string answer = "";
-                        if (m.Groups["quest"].Value.ToString() != "")
+                        if (m.Groups["quest"].Value != "")
                         {
-                            quest = m.Groups["quest"].Value.ToString();
+                            quest = m.Groups["quest"].Value;
                             quest = quest.Replace("'", "");
                             quest = quest.Replace("\"", "");
                         }
-                        if (m.Groups["answer"].Value.ToString() != "")
+                        if (m.Groups["answer"].Value != "")
                         {
-                            answer = m.Groups["answer"].Value.ToString();
+                            answer = m.Groups["answer"].Value;
                             answer = answer.Replace("'", "");
                             answer = answer.Replace("\"", "");
                         }
@@ -150,7 +147,6 @@ namespace Q_search
                     Thread.Sleep(10);
                     using (StreamReader SR = new StreamReader(file_path, System.Text.Encoding.Default,true,512))
                     {
-                        int i = 0;
                         while (!SR.EndOfStream)
                         {
                             if (thread_close)
@@ -160,13 +156,11 @@ namespace Q_search
                             string strLine = SR.ReadLine();
                             string[] s_list = strLine.Split('|');
                             DataRow row = dt.NewRow();
-                            row["quest"] = s_list[0].ToString().Trim();
-                            row["quest_str"] = s_list[1].ToString().Trim();
-                            row["answer"] = s_list[2].ToString().Trim();
+                            row["quest"] = s_list[0].Trim();
+                            row["quest_str"] = s_list[1].Trim();
+                            row["answer"] = s_list[2].Trim();
                             dt.Rows.Add(row);
                         }
-                        SR.Close();
-                        SR.Dispose();
                     }
                 }
                 file.outext(label2, "数据量：" + dt.Rows.Count.ToString());
@@ -210,7 +204,6 @@ namespace Q_search
                             count++;
                             if (count == 10)
                             {
-                                count = 0;
                                 return;
                             }
                         }
@@ -238,8 +231,7 @@ namespace Q_search
 
         private void Menu_Click(object sender, EventArgs e)
         {
-           string temp = sender.ToString();
-           switch (temp)
+           switch (sender.ToString())
            {
                case "盛大平台注册，推广员请填写tui188":
                    System.Diagnostics.Process.Start("http://register.sdo.com/sdo/reg/inputinfo1.asp");

@@ -51,17 +51,17 @@ namespace tools.Controls
         public int getbunch(string p)
         {
             int result = 0;
-            int the = p.Length;
-            int last = this.Text.Length;
+            int keylength = p.Length;
+            int textlength = this.Text.Length;
             char[] text = this.Text.ToCharArray();
-            char[] the2 = p.ToCharArray();
-            if (the > last) return 0;
-            for (int i = 0; i < last - the + 1; i++)//变长
+            char[] keychars = p.ToCharArray();
+            if (keylength > textlength) return 0;
+            for (int i = 0; i < textlength - keylength + 1; i++)//变长
             {
                 int j = 0;
-                for (; j < the; j++)
+                for (; j < keylength; j++)
                 {
-                    if (!(text[i + j] == the2[j]))
+                    if (!(text[i + j] == keychars[j]))
                     {
                         break;
                     }

@@ -22,16 +22,16 @@ namespace tools.Controls
                     if (Columnitems[i] != "")
                     {
 
-                        string[] CC = Columnitems[i].Split('|');
-                        ColumnHeader cc = new ColumnHeader();
-                        cc.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
-                        cc.Name = "Column" + i;
-                        cc.Text = CC[0];
-                        if (CC[1] == "")
-                            CC[1] = "60";
-                        cc.Width = int.Parse(CC[1]);
-                        cc.TextAlign = HorizontalAlignment.Center;
-                        this.Columns.Add(cc);
+                        string[] nameAndWidth = Columnitems[i].Split('|');
+                        ColumnHeader columnHeader = new ColumnHeader();
+                        columnHeader.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+                        columnHeader.Name = "Column" + i;
+                        columnHeader.Text = nameAndWidth[0];
+                        if (nameAndWidth[1] == "")
+                            nameAndWidth[1] = "60";
+                        columnHeader.Width = int.Parse(nameAndWidth[1]);
+                        columnHeader.TextAlign = HorizontalAlignment.Center;
+                        this.Columns.Add(columnHeader);
                     }
                 }
             }
@@ -61,7 +61,7 @@ namespace tools.Controls
                 delegateReadListViewSubItem DRLVS = new delegateReadListViewSubItem(ReadListViewSubItem);
                 return this.Invoke(DRLVS, new object[] { ItemIndex, ColumnIndex }).ToString();
             }
-            return Items[ItemIndex].SubItems[ColumnIndex].Text.ToString();
+            return Items[ItemIndex].SubItems[ColumnIndex].Text;
         }
 
         delegate string delegateReadItemTag(int ItemIndex);

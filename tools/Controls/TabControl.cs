@@ -53,19 +53,19 @@ namespace tools.Controls
             myform.TopLevel = false ;
             myform.Parent = this.Parent ;
             
-            TabPage X = new TabPage();
+            TabPage tabPage = new TabPage();
             
-            X.Text = myform.Text;
-            X.AutoScroll = true;
-            X.ToolTipText = myform.Text;
-            X.BorderStyle = BorderStyle.Fixed3D;
-            X.Tag = myform.Tag;
-            X.Controls.Add(myform);
-            MytabControl.TabPages.Add(X);
+            tabPage.Text = myform.Text;
+            tabPage.AutoScroll = true;
+            tabPage.ToolTipText = myform.Text;
+            tabPage.BorderStyle = BorderStyle.Fixed3D;
+            tabPage.Tag = myform.Tag;
+            tabPage.Controls.Add(myform);
+            MytabControl.TabPages.Add(tabPage);
             myform.FormBorderStyle = FormBorderStyle.None;
             myform.Show();
             myform.Dock = DockStyle.Fill;
-            MytabControl.SelectedTab = X;
+            MytabControl.SelectedTab = tabPage;
             check_have_tabpage();
         }
 

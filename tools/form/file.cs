@@ -191,11 +191,11 @@ namespace tools.form
             String block = str.ToString();
             String[] parts = block.Split(new char[] { '|' }, 2);
             String path = parts[0];
-            String get = parts[1];
+            String line = parts[1];
            
             lock (log_lock)
             {
-                File.AppendAllText(path, get+"\r\n");
+                File.AppendAllText(path, line+"\r\n");
             }
 
         }
@@ -225,8 +225,8 @@ namespace tools.form
                 Type T = Ass.GetType(Class_name);
 
                 Object obj = Activator.CreateInstance(T, args);
-                MethodInfo ADD = T.GetMethod(Sub_name);
-                ADD.Invoke(obj, pram);
+                MethodInfo methodinfo = T.GetMethod(Sub_name);
+                methodinfo.Invoke(obj, pram);
             }
             catch (Exception w)
             {

@@ -70,8 +70,6 @@ namespace tools.Controls
         }
         #endregion
 
-        #region XXX
-
         #region 组件设计器生成的代码
 
         /// <summary>
@@ -202,8 +200,6 @@ namespace tools.Controls
             this.ResumeLayout(false);
             this.PerformLayout();
         }
-        #endregion
-
         #endregion
 
         //表名

@@ -17,7 +17,7 @@ namespace tools.web
                 HttpRequest Request = HttpContext.Current.Request;
                 if (Request.ServerVariables["HTTP_VIA"] != null && Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
                 {
-                    result = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString().Split(',')[0].Trim();
+                    result = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].Split(',')[0].Trim();
                 }
                 else
                 {

@@ -153,7 +153,6 @@ namespace tools.web
             string return_str = "";//返回字符串
             int page_index = 0;
             int half_num = page_num / 2;//循环跟重置控制点
-            check_str_sub check_str = new check_str_sub();
             // Near the start the window is fixed at pages 1 to page_num. With page_num 10 and
             // now_page 3, since 3 < 9, pages 1 to 10 are listed.
             if (now_page < page_num - 1)

@@ -273,7 +273,7 @@ namespace tools.Controls
         public void AddForm(Form MdiParent, Form myform)
         {
             myform.TopLevel = false;
-            myform.Parent = Parent as Control;
+            myform.Parent = Parent;
             panel_main.Controls.Add(myform);
             myform.FormBorderStyle = FormBorderStyle.None;
             Label_MyFormText.Text = myform.Text;
